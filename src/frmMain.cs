@@ -16,34 +16,34 @@ namespace PELRATRA
         /// directory. A missing file makes the Bitmap constructor throw, so the form never opens.
         /// The file numbers match the tile codes in clsConst, and 0 is used for the tile back.
         /// </summary>
-        private Bitmap b_ura = new Bitmap(@"bmp\0.gif");
-        private Bitmap b_1wan = new Bitmap(@"bmp\1.gif");
-        private Bitmap b_2wan = new Bitmap(@"bmp\2.gif");
-        private Bitmap b_3wan = new Bitmap(@"bmp\3.gif");
-        private Bitmap b_4wan = new Bitmap(@"bmp\4.gif");
-        private Bitmap b_5wan = new Bitmap(@"bmp\5.gif");
-        private Bitmap b_6wan = new Bitmap(@"bmp\6.gif");
-        private Bitmap b_7wan = new Bitmap(@"bmp\7.gif");
-        private Bitmap b_8wan = new Bitmap(@"bmp\8.gif");
-        private Bitmap b_9wan = new Bitmap(@"bmp\9.gif");
-        private Bitmap b_11sou = new Bitmap(@"bmp\11.gif");
-        private Bitmap b_12sou = new Bitmap(@"bmp\12.gif");
-        private Bitmap b_13sou = new Bitmap(@"bmp\13.gif");
-        private Bitmap b_14sou = new Bitmap(@"bmp\14.gif");
-        private Bitmap b_15sou = new Bitmap(@"bmp\15.gif");
-        private Bitmap b_16sou = new Bitmap(@"bmp\16.gif");
-        private Bitmap b_17sou = new Bitmap(@"bmp\17.gif");
-        private Bitmap b_18sou = new Bitmap(@"bmp\18.gif");
-        private Bitmap b_19sou = new Bitmap(@"bmp\19.gif");
-        private Bitmap b_21pin = new Bitmap(@"bmp\21.gif");
-        private Bitmap b_22pin = new Bitmap(@"bmp\22.gif");
-        private Bitmap b_23pin = new Bitmap(@"bmp\23.gif");
-        private Bitmap b_24pin = new Bitmap(@"bmp\24.gif");
-        private Bitmap b_25pin = new Bitmap(@"bmp\25.gif");
-        private Bitmap b_26pin = new Bitmap(@"bmp\26.gif");
-        private Bitmap b_27pin = new Bitmap(@"bmp\27.gif");
-        private Bitmap b_28pin = new Bitmap(@"bmp\28.gif");
-        private Bitmap b_29pin = new Bitmap(@"bmp\29.gif");
+        private Bitmap b_ura = new Bitmap(@"bmp/0.gif");
+        private Bitmap b_1wan = new Bitmap(@"bmp/1.gif");
+        private Bitmap b_2wan = new Bitmap(@"bmp/2.gif");
+        private Bitmap b_3wan = new Bitmap(@"bmp/3.gif");
+        private Bitmap b_4wan = new Bitmap(@"bmp/4.gif");
+        private Bitmap b_5wan = new Bitmap(@"bmp/5.gif");
+        private Bitmap b_6wan = new Bitmap(@"bmp/6.gif");
+        private Bitmap b_7wan = new Bitmap(@"bmp/7.gif");
+        private Bitmap b_8wan = new Bitmap(@"bmp/8.gif");
+        private Bitmap b_9wan = new Bitmap(@"bmp/9.gif");
+        private Bitmap b_11sou = new Bitmap(@"bmp/11.gif");
+        private Bitmap b_12sou = new Bitmap(@"bmp/12.gif");
+        private Bitmap b_13sou = new Bitmap(@"bmp/13.gif");
+        private Bitmap b_14sou = new Bitmap(@"bmp/14.gif");
+        private Bitmap b_15sou = new Bitmap(@"bmp/15.gif");
+        private Bitmap b_16sou = new Bitmap(@"bmp/16.gif");
+        private Bitmap b_17sou = new Bitmap(@"bmp/17.gif");
+        private Bitmap b_18sou = new Bitmap(@"bmp/18.gif");
+        private Bitmap b_19sou = new Bitmap(@"bmp/19.gif");
+        private Bitmap b_21pin = new Bitmap(@"bmp/21.gif");
+        private Bitmap b_22pin = new Bitmap(@"bmp/22.gif");
+        private Bitmap b_23pin = new Bitmap(@"bmp/23.gif");
+        private Bitmap b_24pin = new Bitmap(@"bmp/24.gif");
+        private Bitmap b_25pin = new Bitmap(@"bmp/25.gif");
+        private Bitmap b_26pin = new Bitmap(@"bmp/26.gif");
+        private Bitmap b_27pin = new Bitmap(@"bmp/27.gif");
+        private Bitmap b_28pin = new Bitmap(@"bmp/28.gif");
+        private Bitmap b_29pin = new Bitmap(@"bmp/29.gif");
 
         public frmMain()
         {
@@ -80,6 +80,7 @@ namespace PELRATRA
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 10;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
@@ -116,9 +117,7 @@ namespace PELRATRA
             String p2 = "";
             String p3 = "";
             String p4 = "";
-            // Runs to AnPai.Length, which is 14, but dealing fills only 13 slots, so each printed
-            // hand ends with an unfilled 0. Assumes all four hands are as long as player 0's.
-            for (int i = 0; i < clsConst.pPlayer[0].AnPai.Length; i++)
+            for (int i = 0; i < clsConst.DENECNT; i++)
             {
                 p1 += clsConst.pPlayer[0].AnPai[i] + " ";
                 p2 += clsConst.pPlayer[1].AnPai[i] + " ";

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using PELRATRA;
 using Xunit;
@@ -33,6 +34,36 @@ namespace PELRATRA.Tests
             clsConst.pPlayer[2].AnPai[13] = 37;
             f.startGame();
             Assert.Equal(0, clsConst.pPlayer[2].AnPai[13]);
+        }
+
+        [Fact]
+        public void LoadPrintsEachPlayersThirteenDealtTiles()
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                using (frmMain form = new frmMain())
+                {
+                    form.Show();
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            string[] lines = output.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(4, lines.Length);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.StartsWith("p" + (i + 1) + ":", lines[i]);
+                int[] printed = lines[i].Substring(3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(int.Parse).ToArray();
+                Assert.Equal(clsConst.pPlayer[i].AnPai.Take(clsConst.DENECNT), printed);
+                Assert.DoesNotContain(0, printed);
+            }
         }
     }
 }
