@@ -33,7 +33,7 @@ namespace PELRATRA
            Ton,Nan,Sya,Pei
        }
 
-       public const int DENECNT = 13;      //通常開始牌数
+       public const int HAIPAICNT = 13;      //通常開始牌数
      
 
        /// <summary>

@@ -137,7 +137,7 @@ namespace PELRATRA
         {
             // 4 × 13 = 52 tiles are dealt in blocks from the front of the wall: player 0 gets
             // 0-12, player 1 13-25, player 2 26-38 and player 3 39-51.
-            for (int c = 0; c < 4 * clsConst.DENECNT; c++)
+            for (int c = 0; c < 4 * clsConst.HAIPAICNT; c++)
             {
                 if (c >= 0 && c <= 12)
                 {
@@ -152,7 +152,7 @@ namespace PELRATRA
                 {
                     clsConst.pPlayer[2].AnPai[c - 26] = clsConst.pTakuPai[c];
                 }
-                if (c >= 39 && c <= 4 * clsConst.DENECNT)
+                if (c >= 39 && c <= 4 * clsConst.HAIPAICNT)
                 {
                     clsConst.pPlayer[3].AnPai[c - 39] = clsConst.pTakuPai[c];
                 }

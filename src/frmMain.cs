@@ -117,7 +117,7 @@ namespace PELRATRA
             String p2 = "";
             String p3 = "";
             String p4 = "";
-            for (int i = 0; i < clsConst.DENECNT; i++)
+            for (int i = 0; i < clsConst.HAIPAICNT; i++)
             {
                 p1 += clsConst.pPlayer[0].AnPai[i] + " ";
                 p2 += clsConst.pPlayer[1].AnPai[i] + " ";

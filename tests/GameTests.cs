@@ -61,7 +61,7 @@ namespace PELRATRA.Tests
                 Assert.StartsWith("p" + (i + 1) + ":", lines[i]);
                 int[] printed = lines[i].Substring(3).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
                     .Select(int.Parse).ToArray();
-                Assert.Equal(clsConst.pPlayer[i].AnPai.Take(clsConst.DENECNT), printed);
+                Assert.Equal(clsConst.pPlayer[i].AnPai.Take(clsConst.HAIPAICNT), printed);
                 Assert.DoesNotContain(0, printed);
             }
         }
