@@ -6,11 +6,11 @@ namespace PELRATRA
     public static class clsConst
     {
        //牌種　「ー」は字牌領域
-       public  static int[] P_WANZU = { 1, 2, 3, 4, 5, 6, 7, 8, 9 };       //1-9萬
        /// <summary>
        /// The codes leave gaps at 10, 20 and 30 so each number suit has its own tens digit; honors
        /// use 31 to 37.
        /// </summary>
+       public  static int[] P_WANZU = { 1, 2, 3, 4, 5, 6, 7, 8, 9 };       //1-9萬
        public  static int[] P_SOUZU = { 11, 12, 13, 14, 15, 16, 17, 18, 19};         //1-9索
        public  static int[] P_PINZU = { 21, 22, 23, 24, 25, 26, 27, 28, 29};         //1-9筒
        public  static int[] P_KAZE = { 31,32,33,34};              // 東南西北
